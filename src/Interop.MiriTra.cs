@@ -422,4 +422,151 @@ namespace MiriTra {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         bool SetTOS(int Value);
     }
+
+    /// <summary>
+    /// The control's source dispatch interface. The control calls these methods by DispId on
+    /// every advised sink; _DZalvinorSIPUserAgentOCXEvents_SinkHelper implements them.
+    /// </summary>
+    [ComImport]
+    [GuidAttribute("4771CE6B-4E4A-4F3D-A999-D7E5A7F3D778")]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface _DZalvinorSIPUserAgentOCXEvents {
+        [DispIdAttribute(1)]
+        void OnDTMFDigit([InAttribute()] [MarshalAs(UnmanagedType.BStr)] string a);
+
+        [DispIdAttribute(2)]
+        void OnSuccessToConnect(int a);
+
+        [DispIdAttribute(3)]
+        void OnGeneralFailureResponse(int a, [InAttribute()] [MarshalAs(UnmanagedType.BStr)] string b);
+
+        [DispIdAttribute(4)]
+        void OnServerFailureResponse(int a, [InAttribute()] [MarshalAs(UnmanagedType.BStr)] string b);
+
+        [DispIdAttribute(5)]
+        void OnRequestFailureResponse(int a, [InAttribute()] [MarshalAs(UnmanagedType.BStr)] string b);
+
+        [DispIdAttribute(6)]
+        void OnRedirectionResponse(int a, [InAttribute()] [MarshalAs(UnmanagedType.BStr)] string b, [InAttribute()] [MarshalAs(UnmanagedType.BStr)] string c);
+
+        [DispIdAttribute(7)]
+        void OnProvisionalResponse(int a, [InAttribute()] [MarshalAs(UnmanagedType.BStr)] string b);
+
+        [DispIdAttribute(8)]
+        void OnDisconnectCall();
+
+        [DispIdAttribute(9)]
+        void OnIncomingCallRingingStop();
+
+        [DispIdAttribute(10)]
+        void OnIncomingCallRingingStart();
+
+        [DispIdAttribute(11)]
+        void OnIncomingCall([InAttribute()] [MarshalAs(UnmanagedType.BStr)] string a, [InAttribute()] [MarshalAs(UnmanagedType.BStr)] string b, [InAttribute()] [MarshalAs(UnmanagedType.BStr)] string c);
+
+        [DispIdAttribute(12)]
+        void OnConnecting();
+
+        [DispIdAttribute(13)]
+        void OnFailToConnect();
+
+        [DispIdAttribute(14)]
+        void OnSuccessToRegister();
+
+        [DispIdAttribute(15)]
+        void OnFailToRegister();
+
+        [DispIdAttribute(16)]
+        void OnSuccessToUnRegister();
+
+        [DispIdAttribute(17)]
+        void OnFailToUnRegister();
+    }
+
+    public delegate void _DZalvinorSIPUserAgentOCXEvents_OnDTMFDigitEventHandler(string a);
+
+    public delegate void _DZalvinorSIPUserAgentOCXEvents_OnSuccessToConnectEventHandler(int a);
+
+    public delegate void _DZalvinorSIPUserAgentOCXEvents_OnGeneralFailureResponseEventHandler(int a, string b);
+
+    public delegate void _DZalvinorSIPUserAgentOCXEvents_OnServerFailureResponseEventHandler(int a, string b);
+
+    public delegate void _DZalvinorSIPUserAgentOCXEvents_OnRequestFailureResponseEventHandler(int a, string b);
+
+    public delegate void _DZalvinorSIPUserAgentOCXEvents_OnRedirectionResponseEventHandler(int a, string b, string c);
+
+    public delegate void _DZalvinorSIPUserAgentOCXEvents_OnProvisionalResponseEventHandler(int a, string b);
+
+    public delegate void _DZalvinorSIPUserAgentOCXEvents_OnDisconnectCallEventHandler();
+
+    public delegate void _DZalvinorSIPUserAgentOCXEvents_OnIncomingCallRingingStopEventHandler();
+
+    public delegate void _DZalvinorSIPUserAgentOCXEvents_OnIncomingCallRingingStartEventHandler();
+
+    public delegate void _DZalvinorSIPUserAgentOCXEvents_OnIncomingCallEventHandler(string a, string b, string c);
+
+    public delegate void _DZalvinorSIPUserAgentOCXEvents_OnConnectingEventHandler();
+
+    public delegate void _DZalvinorSIPUserAgentOCXEvents_OnFailToConnectEventHandler();
+
+    public delegate void _DZalvinorSIPUserAgentOCXEvents_OnSuccessToRegisterEventHandler();
+
+    public delegate void _DZalvinorSIPUserAgentOCXEvents_OnFailToRegisterEventHandler();
+
+    public delegate void _DZalvinorSIPUserAgentOCXEvents_OnSuccessToUnRegisterEventHandler();
+
+    public delegate void _DZalvinorSIPUserAgentOCXEvents_OnFailToUnRegisterEventHandler();
+
+    /// <summary>
+    /// The managed view of the control's events. The runtime finds the event provider through
+    /// ComEventInterfaceAttribute; each handler added there is advised as a sink of its own.
+    /// </summary>
+    [ComEventInterfaceAttribute(typeof(_DZalvinorSIPUserAgentOCXEvents), typeof(_DZalvinorSIPUserAgentOCXEvents_EventProvider))]
+    public interface _DZalvinorSIPUserAgentOCXEvents_Event {
+        event _DZalvinorSIPUserAgentOCXEvents_OnDTMFDigitEventHandler OnDTMFDigit;
+
+        event _DZalvinorSIPUserAgentOCXEvents_OnSuccessToConnectEventHandler OnSuccessToConnect;
+
+        event _DZalvinorSIPUserAgentOCXEvents_OnGeneralFailureResponseEventHandler OnGeneralFailureResponse;
+
+        event _DZalvinorSIPUserAgentOCXEvents_OnServerFailureResponseEventHandler OnServerFailureResponse;
+
+        event _DZalvinorSIPUserAgentOCXEvents_OnRequestFailureResponseEventHandler OnRequestFailureResponse;
+
+        event _DZalvinorSIPUserAgentOCXEvents_OnRedirectionResponseEventHandler OnRedirectionResponse;
+
+        event _DZalvinorSIPUserAgentOCXEvents_OnProvisionalResponseEventHandler OnProvisionalResponse;
+
+        event _DZalvinorSIPUserAgentOCXEvents_OnDisconnectCallEventHandler OnDisconnectCall;
+
+        event _DZalvinorSIPUserAgentOCXEvents_OnIncomingCallRingingStopEventHandler OnIncomingCallRingingStop;
+
+        event _DZalvinorSIPUserAgentOCXEvents_OnIncomingCallRingingStartEventHandler OnIncomingCallRingingStart;
+
+        event _DZalvinorSIPUserAgentOCXEvents_OnIncomingCallEventHandler OnIncomingCall;
+
+        event _DZalvinorSIPUserAgentOCXEvents_OnConnectingEventHandler OnConnecting;
+
+        event _DZalvinorSIPUserAgentOCXEvents_OnFailToConnectEventHandler OnFailToConnect;
+
+        event _DZalvinorSIPUserAgentOCXEvents_OnSuccessToRegisterEventHandler OnSuccessToRegister;
+
+        event _DZalvinorSIPUserAgentOCXEvents_OnFailToRegisterEventHandler OnFailToRegister;
+
+        event _DZalvinorSIPUserAgentOCXEvents_OnSuccessToUnRegisterEventHandler OnSuccessToUnRegister;
+
+        event _DZalvinorSIPUserAgentOCXEvents_OnFailToUnRegisterEventHandler OnFailToUnRegister;
+    }
+
+    /// <summary>
+    /// The coclass interface callers hold. It carries the GUID of _DZalvinorSIPUserAgentOCX, and
+    /// CoClassAttribute makes `new ZalvinorSIPUserAgentOCX()` create ZalvinorSIPUserAgentOCXClass
+    /// through COM.
+    /// </summary>
+    [ComImport]
+    [GuidAttribute("4A2C16D4-81B6-4FEF-BA8E-23DD2E0377E3")]
+    [CoClassAttribute(typeof(ZalvinorSIPUserAgentOCXClass))]
+    public interface ZalvinorSIPUserAgentOCX : _DZalvinorSIPUserAgentOCX, _DZalvinorSIPUserAgentOCXEvents_Event {
+    }
 }
