@@ -76,14 +76,14 @@ namespace MiriTra {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern int GetMicVolume();
         
-        [DispIdAttribute(13)]
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern bool SetMicVolume(int Volume);
-        
         /// <summary>
         /// Volume is passed through without a range check here. GetMicVolume returns the value in
         /// the control's own scale.
         /// </summary>
+        [DispIdAttribute(13)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern bool SetMicVolume(int Volume);
+        
         [DispIdAttribute(14)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern int GetSpkVolume();
