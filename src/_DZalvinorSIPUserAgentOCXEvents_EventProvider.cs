@@ -31,7 +31,7 @@ namespace MiriTra
         {
             lock (this.m_aEventSinkHelpers)
             {
-                if ((this.m_ConnectionPoint == null))
+                if (this.m_ConnectionPoint == null)
                 {
                     Guid eventsGuid = typeof(_DZalvinorSIPUserAgentOCXEvents).GUID;
                     ((IConnectionPointContainer)this.m_ConnectionPointContainer).FindConnectionPoint(ref eventsGuid, out this.m_ConnectionPoint);
@@ -52,13 +52,13 @@ namespace MiriTra
             lock (this.m_aEventSinkHelpers)
             {
                 _DZalvinorSIPUserAgentOCXEvents_SinkHelper sink = this.m_aEventSinkHelpers.Find(holds);
-                if ((sink == null))
+                if (sink == null)
                 {
                     return;
                 }
                 this.m_ConnectionPoint.Unadvise(sink.m_dwCookie);
                 this.m_aEventSinkHelpers.Remove(sink);
-                if ((this.m_aEventSinkHelpers.Count == 0))
+                if (this.m_aEventSinkHelpers.Count == 0)
                 {
                     this.ReleaseConnectionPoint();
                 }
@@ -78,7 +78,7 @@ namespace MiriTra
         {
             lock (this.m_aEventSinkHelpers)
             {
-                if ((this.m_ConnectionPoint == null))
+                if (this.m_ConnectionPoint == null)
                 {
                     return;
                 }

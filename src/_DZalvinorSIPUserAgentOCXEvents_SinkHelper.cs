@@ -49,87 +49,73 @@ namespace MiriTra
 
         public void OnDTMFDigit(string a)
         {
+            // Every event method follows this pattern: call the handler only when one is
+            // attached, otherwise return quietly so the control never gets a null-reference
+            // failure back through COM.
+            if (this.m_OnDTMFDigitDelegate != null)
             {
-                // Every event method follows this pattern: call the handler only when one is
-                // attached, otherwise return quietly so the control never gets a null-reference
-                // failure back through COM.
-                if ((this.m_OnDTMFDigitDelegate != null))
-                {
-                    // The arguments go to the handler unchanged; this class applies no check or
-                    // conversion to them. An exception thrown by the handler travels back to the
-                    // COM caller.
-                    this.m_OnDTMFDigitDelegate(a);
-                    return;
-                }
+                // The arguments go to the handler unchanged; this class applies no check or
+                // conversion to them. An exception thrown by the handler travels back to the
+                // COM caller.
+                this.m_OnDTMFDigitDelegate(a);
+                return;
             }
         }
 
         public void OnSuccessToConnect(int a)
         {
+            if (this.m_OnSuccessToConnectDelegate != null)
             {
-                if ((this.m_OnSuccessToConnectDelegate != null))
-                {
-                    this.m_OnSuccessToConnectDelegate(a);
-                    return;
-                }
+                this.m_OnSuccessToConnectDelegate(a);
+                return;
             }
         }
 
         public void OnGeneralFailureResponse(int a, string b)
         {
+            if (this.m_OnGeneralFailureResponseDelegate != null)
             {
-                if ((this.m_OnGeneralFailureResponseDelegate != null))
-                {
-                    // The integer and string are passed through in the order the control supplies
-                    // them; handlers must keep that order.
-                    this.m_OnGeneralFailureResponseDelegate(a, b);
-                    return;
-                }
+                // The integer and string are passed through in the order the control supplies
+                // them; handlers must keep that order.
+                this.m_OnGeneralFailureResponseDelegate(a, b);
+                return;
             }
         }
 
         public void OnServerFailureResponse(int a, string b)
         {
+            if (this.m_OnServerFailureResponseDelegate != null)
             {
-                if ((this.m_OnServerFailureResponseDelegate != null))
-                {
-                    this.m_OnServerFailureResponseDelegate(a, b);
-                    return;
-                }
+                this.m_OnServerFailureResponseDelegate(a, b);
+                return;
             }
         }
 
         public void OnRequestFailureResponse(int a, string b)
         {
+            if (this.m_OnRequestFailureResponseDelegate != null)
             {
-                if ((this.m_OnRequestFailureResponseDelegate != null))
-                {
-                    this.m_OnRequestFailureResponseDelegate(a, b);
-                    return;
-                }
+                this.m_OnRequestFailureResponseDelegate(a, b);
+                return;
             }
         }
 
         public void OnRedirectionResponse(int a, string b, string c)
         {
+            if (this.m_OnRedirectionResponseDelegate != null)
             {
-                if ((this.m_OnRedirectionResponseDelegate != null))
-                {
-                    // Three arguments, passed through in the order the control supplies them.
-                    this.m_OnRedirectionResponseDelegate(a, b, c);
-                    return;
-                }
+                // Three arguments, passed through in the order the control supplies them.
+                this.m_OnRedirectionResponseDelegate(a, b, c);
+                return;
             }
         }
 
         public void OnProvisionalResponse(int a, string b)
         {
+            if (this.m_OnProvisionalResponseDelegate != null)
             {
-                if ((this.m_OnProvisionalResponseDelegate != null))
-                {
-                    this.m_OnProvisionalResponseDelegate(a, b);
-                    return;
-                }
+                this.m_OnProvisionalResponseDelegate(a, b);
+                return;
             }
         }
 
@@ -138,113 +124,93 @@ namespace MiriTra
         /// </summary>
         public void OnDisconnectCall()
         {
+            if (this.m_OnDisconnectCallDelegate != null)
             {
-                if ((this.m_OnDisconnectCallDelegate != null))
-                {
-                    this.m_OnDisconnectCallDelegate();
-                    return;
-                }
+                this.m_OnDisconnectCallDelegate();
+                return;
             }
         }
 
         public void OnIncomingCallRingingStop()
         {
+            if (this.m_OnIncomingCallRingingStopDelegate != null)
             {
-                if ((this.m_OnIncomingCallRingingStopDelegate != null))
-                {
-                    this.m_OnIncomingCallRingingStopDelegate();
-                    return;
-                }
+                this.m_OnIncomingCallRingingStopDelegate();
+                return;
             }
         }
 
         public void OnIncomingCallRingingStart()
         {
+            if (this.m_OnIncomingCallRingingStartDelegate != null)
             {
-                if ((this.m_OnIncomingCallRingingStartDelegate != null))
-                {
-                    this.m_OnIncomingCallRingingStartDelegate();
-                    return;
-                }
+                this.m_OnIncomingCallRingingStartDelegate();
+                return;
             }
         }
 
         public void OnIncomingCall(string a, string b, string c)
         {
+            if (this.m_OnIncomingCallDelegate != null)
             {
-                if ((this.m_OnIncomingCallDelegate != null))
-                {
-                    // The three strings arrive in the control's own order; this class does not
-                    // name or check them.
-                    this.m_OnIncomingCallDelegate(a, b, c);
-                    return;
-                }
+                // The three strings arrive in the control's own order; this class does not
+                // name or check them.
+                this.m_OnIncomingCallDelegate(a, b, c);
+                return;
             }
         }
 
         public void OnConnecting()
         {
+            if (this.m_OnConnectingDelegate != null)
             {
-                if ((this.m_OnConnectingDelegate != null))
-                {
-                    this.m_OnConnectingDelegate();
-                    return;
-                }
+                this.m_OnConnectingDelegate();
+                return;
             }
         }
 
         public void OnFailToConnect()
         {
+            if (this.m_OnFailToConnectDelegate != null)
             {
-                if ((this.m_OnFailToConnectDelegate != null))
-                {
-                    this.m_OnFailToConnectDelegate();
-                    return;
-                }
+                this.m_OnFailToConnectDelegate();
+                return;
             }
         }
 
         public void OnSuccessToRegister()
         {
+            if (this.m_OnSuccessToRegisterDelegate != null)
             {
-                if ((this.m_OnSuccessToRegisterDelegate != null))
-                {
-                    this.m_OnSuccessToRegisterDelegate();
-                    return;
-                }
+                this.m_OnSuccessToRegisterDelegate();
+                return;
             }
         }
 
         public void OnFailToRegister()
         {
+            if (this.m_OnFailToRegisterDelegate != null)
             {
-                if ((this.m_OnFailToRegisterDelegate != null))
-                {
-                    this.m_OnFailToRegisterDelegate();
-                    return;
-                }
+                this.m_OnFailToRegisterDelegate();
+                return;
             }
         }
 
         public void OnSuccessToUnRegister()
         {
+            if (this.m_OnSuccessToUnRegisterDelegate != null)
             {
-                if ((this.m_OnSuccessToUnRegisterDelegate != null))
-                {
-                    this.m_OnSuccessToUnRegisterDelegate();
-                    return;
-                }
+                this.m_OnSuccessToUnRegisterDelegate();
+                return;
             }
         }
 
         public void OnFailToUnRegister()
         {
+            if (this.m_OnFailToUnRegisterDelegate != null)
             {
-                if ((this.m_OnFailToUnRegisterDelegate != null))
-                {
-                    this.m_OnFailToUnRegisterDelegate();
-                    return;
-                }
+                this.m_OnFailToUnRegisterDelegate();
+                return;
             }
         }
 
